@@ -43,7 +43,7 @@ namespace UnityEngine
 
 		public void SendMessage(string methodName, object value = null)
 		{
-			foreach (MonoBehaviour component in components.ToArray())
+			foreach (MonoBehaviour component in components)
 			{
 				Send(component, methodName, value);
 			}
