@@ -6,10 +6,6 @@ public class AndroidInApps : MonoBehaviour
 {
 	public static AndroidInApps obj;
 
-	public AndroidInApps()
-	{
-	}
-
 	void Start()
 	{
 		obj = this;
